@@ -1,0 +1,6 @@
+namespace Core {
+	public class Tile {
+		public Vector2 Location { get; set; }
+		public TileType Type { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace Core {
+	public enum TileType {
+		Wall,
+		Floor,
+		Start,
+		Finish,
+		Chest,
+		Coin
+	}
+}
