@@ -4,13 +4,8 @@ using System.Collections.Generic;
 namespace Core {
 	public class MazeGenerator {
 		/// <summary>
-		/// Carves a maze with a growing tree and places its start, finish, chest and three coins
+		/// Carves a size.X by size.Y maze, indexed [y, x], from the seed and places its items if asked
 		/// </summary>
-		/// <param name="size">The width (X) and height (Y) of the grid</param>
-		/// <param name="type">Which active cell the carving goes on from next</param>
-		/// <param name="seed">The seed of all randomness: the same seed gives the same grid</param>
-		/// <param name="placeItems">Whether the items are placed</param>
-		/// <returns>The grid, indexed [y, x]</returns>
 		public Tile[,] GenerateGrid(Vector2 size, MazeType type, int seed, bool placeItems) {
 			Random rand = new Random(seed);
 			Tile[,] grid = new Tile[size.Y, size.X];
@@ -36,7 +31,7 @@ namespace Core {
 				List<Vector2> neighbours = new List<Vector2>();
 				foreach (Vector2 step in steps) {
 					Vector2 next = new Vector2(cell.X + step.X, cell.Y + step.Y);
-					if (next.X >= 0 && next.Y >= 0 && next.X < size.X && next.Y < size.Y && grid[next.Y, next.X].Type == TileType.Wall) {
+					if (cells.Contains(next) && grid[next.Y, next.X].Type == TileType.Wall) {
 						neighbours.Add(next);
 					}
 				}

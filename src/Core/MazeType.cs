@@ -1,7 +1,4 @@
 namespace Core {
-	/// <summary>
-	/// Which active cell the carving goes on from next
-	/// </summary>
 	public enum MazeType {
 		Newest,
 		Random,

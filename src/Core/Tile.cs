@@ -1,6 +1,6 @@
 namespace Core {
 	public class Tile {
-		public Vector2 Location { get; set; }
-		public TileType Type { get; set; }
+		public Vector2 Location;
+		public TileType Type;
 	}
 }
