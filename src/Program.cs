@@ -50,7 +50,7 @@ namespace MazeEditor {
 			
 
 				// Only level 0 is written as unlocked.
-				result += CreateString(i, size, (int)type, (i == 0), seed, locationStart, locationFinish, locationChest, locationsCoins) + "\n";
+				result += CreateString(i, size, type, (i == 0), seed, locationStart, locationFinish, locationChest, locationsCoins) + "\n";
 			}
 		
 			// Drops the final newline. The loop always adds 100 lines, so the string is never
