@@ -15,8 +15,7 @@ namespace MazeEditor {
 				int type = rand.Next(3);
 				int seed = rand.Next(123456);
 			
-				MazeGenerator temp = new MazeGenerator();
-				Tile[,] grid = temp.GenerateGrid(size, (MazeType)type, seed, true);
+				Tile[,] grid = mg.GenerateGrid(size, (MazeType)type, seed, true);
 			
 
 				List<Vector2> locationsCoins = new List<Vector2>();
